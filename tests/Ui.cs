@@ -22,7 +22,7 @@ public static class Ui
     public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
     public static object Call(object o, string name, params object[] args)
     {
-        try { return o.GetType().GetMethod(name, All).Invoke(o, args); }
+        try { return o.GetType().GetMethod(name, All, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
         catch (TargetInvocationException e) { throw e.InnerException; }
     }
 
