@@ -17,9 +17,21 @@ public class TestServer : IDisposable
         {
             Version = "1.0.0",
             Users = new List<User> { new User { UID = UserUID, Login = "jsmith", Password = "secret", DefaultProducerUID = ProducerUID, Agencies = new List<Guid> { AgencyUID } } },
+            Policies = new List<Policy>
+            {
+                Policy("EX-10", 10, ProducerUID, AgencyUID), Policy("EX-20Q", 20, ProducerUID, AgencyUID, quoted: true),
+                Policy("EX-50", 50, ProducerUID, AgencyUID), Policy("EX-85", 85, ProducerUID, AgencyUID, quoted: null),
+                Policy("EX-120", 120, ProducerUID, AgencyUID), Policy("EX-15C", 15, ProducerUID, AgencyUID, cancelled: true),
+                Policy("OT-5", 5, Guid.NewGuid(), AgencyUID), Policy("AG-25", 25, Guid.NewGuid(), Guid.NewGuid()),
+            },
+            Partners = new List<Partner> { new Partner { Name = "Northwind", Phone = "555-0101" }, new Partner { Name = "Contoso", Phone = "555-0102" } },
+            Claims = new List<Claim> { new Claim { UID = Guid.NewGuid(), Description = "Burst pipe" } },
         };
         _hosts = ServerHost.Start(Data, 18523, 18530);
     }
+
+    private static Policy Policy(string number, int days, Guid producer, Guid agency, bool? quoted = false, bool cancelled = false) =>
+        new Policy { UID = Guid.NewGuid(), PolicyNumber = number, ExpiresInDays = days, ProducerUID = producer, AgencyUID = agency, IsQuoted = quoted, Cancelled = cancelled };
 
     public void Dispose() => _hosts.Dispose();
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Constants;
 using DevExpress.XtraEditors;
 using IMSCore.Entity.Controls;
 using IMSCore.PolicyAlerts.Classes;

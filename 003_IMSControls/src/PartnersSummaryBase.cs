@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Common.Constants;
 using DevExpress.XtraEditors;
 using IMSCore.Entity.Controls;
 using SystemShared;
