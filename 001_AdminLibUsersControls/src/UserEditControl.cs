@@ -3,17 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Entities;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraSpellChecker;
-using DevExpress.XtraSpellChecker.Forms;
 using Proxies;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using Raters.Forms;
 using SystemShared.Authentication;
-using AdminLib.Users.Common;
 using DevExpress.XtraGrid;
-using Entities.Admin.Classes;
 
 namespace AdminLib.Users.Controls
 {
@@ -298,11 +294,9 @@ namespace AdminLib.Users.Controls
 			{
 				if ((DataSource as User).GmailTextAccount != null)
 				{
-					// This writes to trimEdit1, the same box the email handler uses, while
-					// customSimpleButton4_Click shows text account ids in trimEdit6.
-					trimEdit1.Text = (DataSource as User).GmailTextAccount.AccountId;
-					trimEdit2.Text = "";
-					trimEdit3.Text = "";
+					trimEdit6.Text = (DataSource as User).GmailTextAccount.AccountId;
+					trimEdit4.Text = "";
+					trimEdit5.Text = "";
 				}
 				textUserInfoLayoutControlGroup.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 				textTenantIdLayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -312,9 +306,9 @@ namespace AdminLib.Users.Controls
 			{
 				if ((DataSource as User).MicrosoftTextAccount != null)
 				{
-					trimEdit1.Text = (DataSource as User).MicrosoftTextAccount.AccountId;
-					trimEdit2.Text = "";
-					trimEdit3.Text = "";
+					trimEdit6.Text = (DataSource as User).MicrosoftTextAccount.AccountId;
+					trimEdit4.Text = "";
+					trimEdit5.Text = "";
 				}
 				textUserInfoLayoutControlGroup.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 				textTenantIdLayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

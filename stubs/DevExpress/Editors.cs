@@ -109,7 +109,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItem
     {
         public RepositoryItemLookUpEdit(ComboBox owner) : base(owner) { }
-        public object DataSource { get => ((ComboBox)Owner).DataSource; set => ((ComboBox)Owner).DataSource = value; }
+        /// <summary>The rows; giving them leaves the editor's value empty, as before.</summary>
+        public object DataSource
+        {
+            get => ((ComboBox)Owner).DataSource;
+            set { ((LookUpEdit)Owner).Loading = true; ((ComboBox)Owner).DataSource = value; Owner.Text = ""; ((ComboBox)Owner).SelectedIndex = -1; ((LookUpEdit)Owner).Loading = false; }
+        }
         public string DisplayMember { get => ((ComboBox)Owner).DisplayMember; set => ((ComboBox)Owner).DisplayMember = value; }
         public string ValueMember { get => ((ComboBox)Owner).ValueMember; set => ((ComboBox)Owner).ValueMember = value; }
     }
@@ -206,7 +211,8 @@ namespace DevExpress.XtraEditors
 
     public class LookUpEdit : ComboBox
     {
-        public LookUpEdit() { Properties = new RepositoryItemLookUpEdit(this); DropDownStyle = ComboBoxStyle.DropDownList; SelectedValueChanged += (s, e) => EditValueChanged?.Invoke(this, e); }
+        public LookUpEdit() { Properties = new RepositoryItemLookUpEdit(this); DropDownStyle = ComboBoxStyle.DropDownList; SelectedValueChanged += (s, e) => { if (!Loading) EditValueChanged?.Invoke(this, e); }; }
+        internal bool Loading;
         public RepositoryItemLookUpEdit Properties { get; }
         public object StyleController { get; set; }
         public event EventHandler EditValueChanged;
@@ -253,4 +259,9 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { Appearance.ApplyTo(this); }
     }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : DataGridView { }
 }
