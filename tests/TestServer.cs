@@ -8,6 +8,7 @@ using Xunit;
 public class TestServer : IDisposable
 {
     public static readonly Guid UserUID = Guid.NewGuid(), ProducerUID = Guid.NewGuid(), AgencyUID = Guid.NewGuid();
+    public static readonly Guid Google = new Guid("85385765-9271-4b4c-ad29-53aaf3709f51"), Microsoft = new Guid("C5F3F5FA-D740-401C-A084-4473224D7CD0"), LocalMail = Guid.NewGuid(), DeadMail = Guid.NewGuid();
     public static ServerData Data;
     private readonly IDisposable _hosts;
 
@@ -26,6 +27,13 @@ public class TestServer : IDisposable
             },
             Partners = new List<Partner> { new Partner { Name = "Northwind", Phone = "555-0101" }, new Partner { Name = "Contoso", Phone = "555-0102" } },
             Claims = new List<Claim> { new Claim { UID = Guid.NewGuid(), Description = "Burst pipe" } },
+            EmailHosts = new List<EmailHostsView>
+            {
+                new EmailHostsView { UID = Google, Name = "Google" }, new EmailHostsView { UID = Microsoft, Name = "Microsoft" },
+                new EmailHostsView { UID = LocalMail, Name = "Local mail", SmtpServer = "127.0.0.1", Port = 2526 },
+                new EmailHostsView { UID = DeadMail, Name = "Dead mail", SmtpServer = "127.0.0.1", Port = 1 },
+            },
+            Raters = new List<RaterView> { new RaterView { Code = "AUTO", Name = "Auto", Agreement = "Keep quotes confidential." } },
         };
         _hosts = ServerHost.Start(Data, 18523, 18530);
     }

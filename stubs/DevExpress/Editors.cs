@@ -172,7 +172,7 @@ namespace DevExpress.XtraEditors
         {
             get
             {
-                var e = new ConvertEditValueEventArgs(Text.Length == 0 ? null : ParseText(Text));
+                var e = new ConvertEditValueEventArgs(ParseText(Text));
                 ParseEditValue?.Invoke(this, e);
                 return e.Value;
             }
