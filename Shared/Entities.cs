@@ -8,8 +8,6 @@ namespace Entities
         public Guid UID { get; set; }
         public string Login { get; set; }
         public string Password { get; set; }
-        public string FirstName { get; set; }
-        public string LastName { get; set; }
         public Guid? DefaultProducerUID { get; set; }
         public List<Guid> Agencies { get; set; } = new List<Guid>();
         public byte[] Picture { get; set; }
@@ -29,11 +27,7 @@ namespace Entities
         public IntegrationAccount MicrosoftTextAccount { get; set; }
     }
 
-    public class UsersView
-    {
-        public Guid UID { get; set; }
-        public string Login { get; set; }
-    }
+    public class UsersView { }
 
     public class IntegrationAccount
     {
@@ -43,7 +37,6 @@ namespace Entities
         public string ApiKey { get; set; }
         public string AccessToken { get; set; }
         public string RefreshToken { get; set; }
-        public DateTime TokenExpires { get; set; }
     }
 
     public class EmailHostsView
@@ -81,7 +74,6 @@ namespace Entities
         public Guid ParentUID { get; set; }
         public string Group { get; set; }
         public string Description { get; set; }
-        public Guid? ClaimUID { get; set; }
         public Guid? PolicyUID { get; set; }
         public string LinkCode { get; set; }
     }

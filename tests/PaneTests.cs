@@ -103,7 +103,7 @@ public class PaneTests : IDisposable
         TestServer.Data.Alerts = new List<PolicyAlert>
         {
             new PolicyAlert { UID = Guid.NewGuid(), Group = "Renewals", Description = "Wants a quote" },
-            new PolicyAlert { UID = Guid.NewGuid(), Group = "Claims", Description = "Water damage", ClaimUID = claim },
+            new PolicyAlert { UID = Guid.NewGuid(), Group = "Claims", Description = "Water damage" },
         };
         var pane = Show(new AlertSummaryBase());
         TreeView tree = Ui.Find<TreeView>(pane).Single();

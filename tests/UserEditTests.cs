@@ -56,7 +56,7 @@ public class UserEditTests : IDisposable, IClassFixture<SmtpServer>
     /// <summary>Picks the host on its tab (Email or Text), as a user does.</summary>
     private void Pick(string lookUp, Guid? host)
     {
-        Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPageIndex = lookUp.StartsWith("email") ? 1 : 2;
+        Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPage = Get<LayoutControlGroup>(lookUp.StartsWith("email") ? "layoutControlGroup5" : "layoutControlGroup9");
         Get<DevExpress.XtraEditors.LookUpEdit>(lookUp).EditValue = host;
     }
 
@@ -192,9 +192,9 @@ public class UserEditTests : IDisposable, IClassFixture<SmtpServer>
         _control.SetEnabledStateForPassword(false);
         Assert.False(Get<Control>("customSimpleButton5").Enabled || Get<Control>("resetAuthenticationCustomSimpleButton").Enabled);
         Assert.True(Get<TextBox>("PasswordTrimEdit").ReadOnly);
-        Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPageIndex = 1;
+        Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPage = Get<LayoutControlGroup>("layoutControlGroup5");
         _control.SetEnabledStateForTabs(false);
-        Assert.Equal(0, Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPageIndex);
+        Assert.Same(Get<LayoutControlGroup>("layoutControlGroup2"), Get<TabbedControlGroup>("tabbedControlGroup1").SelectedTabPage);
         Assert.False(Get<Control>("agencyRightsGridControl1").Enabled || Get<Control>("trimEdit1").Enabled || Get<Control>("trimEdit6").Enabled);
         _control.SetEnabledStateForTabs(true);
         Assert.True(Get<Control>("trimEdit1").Enabled && Get<Control>("LoginTrimEdit").Enabled);

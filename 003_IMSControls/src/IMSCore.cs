@@ -81,9 +81,7 @@ namespace IMSCore.Entity.Controls
             Controls.Add(mainPanelControl);
         }
 
-        public object Item { get; private set; }
-
-        public virtual void ShowModule(object item) { Item = item; }
+        public virtual void ShowModule(object item) { }
 
         public virtual void FilterAndDisplay() { }
     }

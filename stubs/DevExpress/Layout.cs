@@ -118,12 +118,6 @@ namespace DevExpress.XtraLayout
             get => _selected ?? TabPages.FirstOrDefault() as LayoutControlGroup;
             set { _selected = value; Owner?.UpdateItems(); }
         }
-
-        public int SelectedTabPageIndex
-        {
-            get => TabPages.IndexOf(SelectedTabPage);
-            set => SelectedTabPage = (LayoutControlGroup)TabPages[value];
-        }
     }
 
     public class OptionsCustomizationForm

@@ -36,7 +36,6 @@ namespace DevExpress.XtraRichEdit
     {
         private readonly RichTextBox _box;
         public DocumentRange(RichTextBox box) { _box = box; }
-        public DocumentPosition Start => new DocumentPosition(0);
         public DocumentPosition End => new DocumentPosition(_box.TextLength);
     }
 

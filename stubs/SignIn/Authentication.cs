@@ -54,7 +54,6 @@ namespace SystemShared.Authentication
         public void Refresh()
         {
             IntegrationAccount.AccessToken = _service + "-access-" + IntegrationAccount.ApiKey + "-" + Guid.NewGuid().ToString("N");
-            IntegrationAccount.TokenExpires = DateTime.Now.AddHours(1);
         }
     }
 
