@@ -26,11 +26,19 @@ public static class Ui
         catch (TargetInvocationException e) { throw e.InnerException; }
     }
 
-    /// <summary>Runs an exe's Main in this domain (it becomes the entry assembly); inspect sees each of its windows, which is then closed.</summary>
+    /// <summary>Runs an exe's Main in this domain (it becomes the entry assembly); inspect sees its main window, which is then closed.</summary>
     public static void RunProgram(string exe, Action<Form> inspect, params string[] args)
     {
         var timer = new System.Windows.Forms.Timer { Interval = 500 };
-        timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { timer.Stop(); inspect(f); f.Close(); } };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => Path.GetFileName(f.GetType().Assembly.Location) == exe).ToList())
+            {
+                timer.Stop();
+                inspect(f);
+                f.Close();
+            }
+        };
         timer.Start();
         AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Bin, exe), args);
         timer.Dispose();
