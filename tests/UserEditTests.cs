@@ -35,13 +35,14 @@ public class UserEditTests : IDisposable, IClassFixture<SmtpServer>
 {
     private readonly Form _window = new Form();
     private readonly SmtpServer _smtp;
-    private readonly User _user = ProxyManager.ThinDataServiceProxy.GetUser(TestServer.UserUID);
+    private readonly User _user;
     private readonly UserEditControl _control = new UserEditControl { Dock = DockStyle.Fill };
 
     public UserEditTests(SmtpServer smtp)
     {
         _smtp = smtp;
         TestServer.Data.IntegrationAccounts.Clear();
+        _user = ProxyManager.ThinDataServiceProxy.GetUser(TestServer.UserUID);
         _window.Controls.Add(_control);
         _window.Show();
         _control.DataSource = _user;
