@@ -49,7 +49,7 @@ namespace IMSServer
         }
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, UseSynchronizationContext = false)]
     public class ThinDataService : IThinDataService
     {
         private readonly ServerData _data;
@@ -138,7 +138,7 @@ namespace IMSServer
     }
 
     /// <summary>Stand-in for the EntryPoint licence service: it refuses every licence.</summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
     public class EntryPointService : IEntryPointService
     {
         public EntryPointEntities.License GetLicenseInfo(string supportKey) => null;
