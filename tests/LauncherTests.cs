@@ -100,11 +100,7 @@ public class LauncherTests : IDisposable
         LaunchForm form = Open();
         string chosen = Path.Combine(Ui.TempFolder(), "agency.xlf");
         File.WriteAllText(chosen, "AGENCY-KEY");
-        Ui.Dialogs(() => Ui.Get<Button>(form, "activateSimpleButton").PerformClick(), dialog =>
-        {
-            Ui.Find<ComboBox>(dialog).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
-            return "Open";
-        });
+        Ui.Dialogs(() => Ui.Get<Button>(form, "activateSimpleButton").PerformClick(), dialog => Ui.ChooseFile(dialog, chosen));
         Assert.Equal("AGENCY-KEY", File.ReadAllText(License));
         Assert.EndsWith("Unable to obtain agency information.\nIncorrect license file.\nPlease contact Telnenia support (800-555-0100) for further assistance.", Messages(form).Replace("\r", ""));
         Assert.Equal(2, Messages(form).Split('\n').Count(l => l.Trim() == "Incorrect license file."));

@@ -72,6 +72,13 @@ public static class Ui
         return seen;
     }
 
+    /// <summary>Answers an open-file dialog with the path; the caption of the button to click.</summary>
+    public static string ChooseFile(Form dialog, string path)
+    {
+        Find<ComboBox>(dialog).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+        return "Open";
+    }
+
     public static IEnumerable<T> Find<T>(Control root) where T : Control =>
         root.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(Find<T>(c)));
 

@@ -184,7 +184,7 @@ public class UserEditTests : IDisposable, IClassFixture<SmtpServer>
 
         string image = Path.Combine(Ui.TempFolder(), "me.png");
         new System.Drawing.Bitmap(4, 4).Save(image);
-        Click("userPictureEdit", f => { Ui.Find<ComboBox>(f).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = image; return "Open"; });
+        Click("userPictureEdit", f => Ui.ChooseFile(f, image));
         Assert.Equal(File.ReadAllBytes(image), _user.Picture);
         Assert.NotNull(Get<PictureBox>("userPictureEdit").Image);
         Click("customSimpleButton1");

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
@@ -24,8 +25,10 @@ namespace AdminLib.Users.Controls
             {
                 if (emailHostLookUpEdit.Properties.DataSource == null)
                 {
-                    emailHostLookUpEdit.Properties.DataSource = ProxyManager.ThinDataServiceProxy.GetEmailHosts();
-                    textHostLookUpEdit.Properties.DataSource = ProxyManager.ThinDataServiceProxy.GetEmailHosts();
+                    var hosts = ProxyManager.ThinDataServiceProxy.GetEmailHosts();
+                    emailHostLookUpEdit.Properties.DataSource = hosts;
+                    // A list of its own, so that picking a host in one box does not move the other.
+                    textHostLookUpEdit.Properties.DataSource = hosts.ToList();
                     xanaRateCustomLookUpEdit.Properties.DataSource = ProxyManager.ThinDataServiceProxy.GetRaters();
                 }
                 userBindingSource.DataSource = value;

@@ -126,8 +126,7 @@ namespace IMSCore.Claims.Classes
 {
     public class ClaimProcessor
     {
-        private readonly Guid _userUID;
-        public ClaimProcessor(Guid userUID) { _userUID = userUID; }
+        public ClaimProcessor(Guid userUID) { }
 
         /// <summary>Assigns the claim to the user (none when empty) on the server and returns it.</summary>
         public Claim AssignClaim(Guid claimUID, Guid userUID, bool notify) =>
