@@ -52,11 +52,14 @@ public class LauncherTests : IDisposable
         return string.Join("\n", all.Skip(all.Length - lines));
     }
 
+    private string _builtImsPath;
+
     /// <summary>A LaunchForm whose files beside the exe are in this test's folder; shown, it runs its licence check.</summary>
     private LaunchForm Open(string licenseKey = null)
     {
         if (licenseKey != null) File.WriteAllText(License, licenseKey);
         var form = new LaunchForm();
+        _builtImsPath = Ui.Get<string>(form, "_imsExePath");
         Ui.Set(form, "_licenseFilePath", License);
         Ui.Set(form, "_imsExePath", Path.Combine(_folder, "IMS.exe"));
         Ui.Set(form, "_failFilePath", Path.Combine(_folder, "updatefailed.updx"));
@@ -172,6 +175,7 @@ public class LauncherTests : IDisposable
         Assert.Empty(LogIn(form, "jsmith", "secret"));
         Assert.Equal(TestServer.UserUID + " 1 False 50 False", WaitForFile(args));
         Assert.True(form.IsDisposed);
+        Assert.Equal(Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar + "IMS.exe", _builtImsPath);
     }
 
     [Fact]

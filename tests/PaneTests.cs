@@ -58,6 +58,7 @@ public class PaneTests : IDisposable
     public void ExpirationDates_WindowSortAndQuotedApplyOnRefresh()
     {
         var pane = Show(new ExDateSummaryBase());
+        Assert.False(Ui.Get<CheckBox>(pane, "excludeQuotedCheckEdit").Bounds.IntersectsWith(Ui.Get<Button>(pane, "flatButton1").Bounds));
         Assert.Equal(new[] { "EX-10", "EX-20Q" }, Rows(pane));
         Choose(pane, 2, 1);
         Assert.Equal(new[] { "EX-10", "EX-20Q" }, Rows(pane));

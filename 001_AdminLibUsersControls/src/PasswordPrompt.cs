@@ -27,8 +27,9 @@ namespace AdminLib.Password
                 else
                     DialogResult = DialogResult.OK;
             };
-            Controls.AddRange(new Control[] { new Label { Text = "New password:", Bounds = new Rectangle(10, 13, 105, 20) }, newPasswordTextBox, ok, cancel });
+            Controls.AddRange(new Control[] { new Label { Text = "New password:", Bounds = new Rectangle(10, 13, 105, 20) }, newPasswordTextBox });
             if (confirm) Controls.AddRange(new Control[] { new Label { Text = "Confirm:", Bounds = new Rectangle(10, 43, 105, 20) }, confirmTextBox });
+            Controls.AddRange(new Control[] { ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
         }

@@ -21,7 +21,7 @@ namespace Launcher
     {
 
         private string _licenseFilePath = (Path.GetDirectoryName(Application.ExecutablePath) + "\\license.xlf");
-        private string _imsExePath = (Path.GetDirectoryName(Application.ExecutablePath) + "\\IMS.exe");
+        private string _imsExePath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "IMS.exe");
         private string _failFilePath = Application.StartupPath + "\\updatefailed.updx";
         private UpdateInformation _currentUpdate = null;
         private EntryPointEntities.License _licenseInfo = null;

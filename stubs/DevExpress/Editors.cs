@@ -184,7 +184,7 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : CheckBox
     {
-        public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); AutoSize = true; }
+        public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); }
         public RepositoryItemCheckEdit Properties { get; }
         public object StyleController { get; set; }
     }
