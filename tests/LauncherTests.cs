@@ -107,6 +107,11 @@ public class LauncherTests : IDisposable
         Assert.Equal("AGENCY-KEY", File.ReadAllText(License));
         Assert.EndsWith("Unable to obtain agency information.\nIncorrect license file.\nPlease contact Telnenia support (800-555-0100) for further assistance.", Messages(form).Replace("\r", ""));
         Assert.Equal(2, Messages(form).Split('\n').Count(l => l.Trim() == "Incorrect license file."));
+
+        File.WriteAllText(chosen, "OTHER-KEY");
+        Ui.Dialogs(() => Ui.Get<Button>(form, "activateSimpleButton").PerformClick(), dialog => Ui.ChooseFile(dialog, chosen));
+        Assert.Equal("OTHER-KEY", File.ReadAllText(License));
+        Assert.Equal(3, Messages(form).Split('\n').Count(l => l.Trim() == "Incorrect license file."));
     }
 
     [Fact]

@@ -604,7 +604,7 @@ namespace Launcher
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                File.Copy(openFileDialog.FileName, _licenseFilePath);
+                File.Copy(openFileDialog.FileName, _licenseFilePath, true);
                 _needLicenseFileToProceed = false;
                 GetConnectionInfo();
             }
