@@ -155,6 +155,9 @@ namespace IMSServer
             thin.AddServiceEndpoint(typeof(IThinDataService), binding, "net.tcp://localhost:" + thinPort + "/ThinDataService");
             var entryPoint = new ServiceHost(new EntryPointService());
             entryPoint.AddServiceEndpoint(typeof(IEntryPointService), binding, "net.tcp://localhost:" + entryPointPort + "/EntryPointService");
+            // Mono's net.tcp listener may drop a connection accepted while an earlier session closes: take one session at a time.
+            foreach (ServiceHost host in new[] { thin, entryPoint })
+                host.Description.Behaviors.Add(new System.ServiceModel.Description.ServiceThrottlingBehavior { MaxConcurrentSessions = 1 });
             thin.Open();
             entryPoint.Open();
             return new Hosts { All = new[] { thin, entryPoint } };
