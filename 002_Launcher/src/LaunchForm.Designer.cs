@@ -173,7 +173,7 @@ namespace Launcher
             this.activateSimpleButton.StyleController = this.customLayoutControl1;
             this.activateSimpleButton.TabIndex = 9;
             this.activateSimpleButton.Text = "Activate";
-            this.activateSimpleButton.Click += new System.EventHandler(this.customSimpleButton1_Click);
+            this.activateSimpleButton.Click += new System.EventHandler(this.activateSimpleButton_Click);
             // 
             // progressBarControl1
             // 

@@ -468,21 +468,21 @@ namespace Launcher
             else
             {
 
-                Guid? superUserUID = null;
+                Guid? userUID = null;
                 if (usernameTrimEdit.Text == "support" && passwordTrimEdit.Text == "<SUPPORT_PASSWORD>")
-                    superUserUID = SystemGlobals.SuperUserUID;
+                    userUID = SystemGlobals.SuperUserUID;
                 else
                 {
                     _loggedInUser = Proxies.ProxyManager.ThinDataServiceProxy.LoginWithAuthenticationCheck(usernameTrimEdit.Text, passwordTrimEdit.Text, GetIP());
                     if (_loggedInUser != null)
-                        superUserUID = _loggedInUser.UserUID;
+                        userUID = _loggedInUser.UserUID;
                 }
 
-                if (superUserUID != null)
+                if (userUID != null)
                 {
-                    if (superUserUID != SystemGlobals.SuperUserUID)
+                    if (userUID != SystemGlobals.SuperUserUID)
                     {
-                        if (!AuthenticateUser((Guid)superUserUID))
+                        if (!AuthenticateUser((Guid)userUID))
                         {
                             UpdateText("Failed to authenticate. Please try again.");
                             return;
@@ -503,7 +503,7 @@ namespace Launcher
                                 FileName = _imsExePath,
                                 UseShellExecute = true,
                                 Arguments = string.Format("{0} {1} {2} {3} {4}",
-                                superUserUID,
+                                userUID,
                                 userCount,
                                 (_licenseInfo != null && _licenseInfo.Callcenter),
                                 textLimit, (_licenseInfo != null && _licenseInfo.Hosted))
@@ -599,7 +599,7 @@ namespace Launcher
 
 
         }
-        private void customSimpleButton1_Click(object sender, EventArgs e)
+        private void activateSimpleButton_Click(object sender, EventArgs e)
         {
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
