@@ -164,7 +164,7 @@ namespace AdminLib.Users.Controls
             // Whether the tabs are being enabled or disabled, the selection is moved to
             // layoutControlGroup2.
             tabbedControlGroup1.SelectedTabPage = layoutControlGroup2;
-            agencyRightsCheckEdit.Enabled = agencyRightsGridControl1.Enabled = agencyRightsGridControl1.Enabled = enabled;
+            agencyRightsCheckEdit.Enabled = agencyRightsGridControl1.Enabled = enabled;
             layoutControlGroup5.Enabled = enabled;
 			layoutControlGroup9.Enabled = enabled;
         }

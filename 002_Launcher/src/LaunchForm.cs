@@ -65,8 +65,7 @@ namespace Launcher
             if (enable)
             {
                 if (!CompareLauncherVersionToServer()) return;
-                if (enable)
-                    UpdateText("You may enter your username and password to log in.");
+                UpdateText("You may enter your username and password to log in.");
             }
             usernameTrimEdit.Enabled = enable;
             passwordTrimEdit.Enabled = enable;
@@ -74,7 +73,6 @@ namespace Launcher
             loginButtonControlGroup.Visibility = loginControlGroup.Visibility;
             loginSeparator.Visibility = loginControlGroup.Visibility;
             activateControlItem.Visibility = (enable) ? LayoutVisibility.Never : LayoutVisibility.Always;
-            loginButton.Enabled = enable;
             loginButton.Enabled = enable;
             loginButton.Visible = enable;
             ActiveControl = usernameTrimEdit;
